@@ -10,12 +10,12 @@ public class SpinObj : MonoBehaviour
     }
 
     /// <summary>
-    /// Rates are applied once per physics step and treated as degrees. They are negated so the view
-    /// turns with the phone. Roll (z) is ignored.
+    /// Rates are in radians per second, so each physics step turns by the rate in degrees times the
+    /// step's length. They are negated so the view turns with the phone. Roll (z) is ignored.
     /// </summary>
     void FixedUpdate()
     {
-        transform.Rotate(-Input.gyro.rotationRateUnbiased.x, 0, 0);
-        transform.Rotate(0, -Input.gyro.rotationRateUnbiased.y, 0);
+        transform.Rotate(-Input.gyro.rotationRateUnbiased.x * Mathf.Rad2Deg * Time.fixedDeltaTime, 0, 0);
+        transform.Rotate(0, -Input.gyro.rotationRateUnbiased.y * Mathf.Rad2Deg * Time.fixedDeltaTime, 0);
     }
 }

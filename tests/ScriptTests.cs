@@ -28,7 +28,9 @@ public class ScriptTests
     public void LookAroundTurnsWithTheGyroscopeOnlyOnceStarted()
     {
         Input.gyro.enabled = false;
-        Input.gyro.rotationRateUnbiased = new Vector3(-90, -90, 5);
+        // A rate in radians per second that turns a quarter turn in one physics step.
+        float quarterTurnPerStep = MathF.PI / 2 / Time.fixedDeltaTime;
+        Input.gyro.rotationRateUnbiased = new Vector3(-quarterTurnPerStep, -quarterTurnPerStep, 5);
         GameObject unstarted = new GameObject();
         unstarted.AddComponent<SpinObj>();
         unstarted.SendMessage("FixedUpdate");

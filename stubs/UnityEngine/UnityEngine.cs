@@ -157,6 +157,22 @@ namespace UnityEngine
         }
     }
 
+    public static class Mathf
+    {
+        public const float Rad2Deg = 180 / MathF.PI;
+    }
+
+    /// <summary>
+    /// The player's clock; the physics step has Unity's default length.
+    /// </summary>
+    public static class Time
+    {
+        /// <summary>
+        /// Seconds between two FixedUpdate calls.
+        /// </summary>
+        public static float fixedDeltaTime { get; } = 0.02f;
+    }
+
     public static class Application
     {
         /// <summary>
